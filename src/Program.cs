@@ -21,8 +21,7 @@ public static class Karakterek
         List<char> longestList = new List<char>();
         List<char> currentSegment = new List<char>();
 
-        // The first two chars set the allowed pair even when they are equal, so "aab" treats the
-        // pair as a/a until b breaks it.
+        // The first two chars seed the pair; when they are equal, the first other char completes it.
         char char1 = KarakterekList[0];
         char char2 = KarakterekList[1];
         currentSegment.Add(char1);
@@ -42,13 +41,14 @@ public static class Karakterek
                     longestList = new List<char>(currentSegment);
                 }
 
-                // Restarts from the last kept char plus the new one, so a run like "aab" then "c"
-                // continues as the pair b/c with "bc" as its opening two chars.
+                // Restarts from the whole trailing run of the last kept char plus the new one, so a
+                // run like "abb" then "c" continues as the pair b/c with "bbc" as its opening chars.
                 char1 = currentSegment[currentSegment.Count - 1];
                 char2 = currentChar;
 
-                currentSegment.Clear();
-                currentSegment.Add(char1);
+                int runStart = currentSegment.Count - 1;
+                while (runStart > 0 && currentSegment[runStart - 1] == char1) runStart--;
+                currentSegment.RemoveRange(0, runStart);
                 currentSegment.Add(char2);
 
             }
@@ -133,9 +133,8 @@ public static class Szoveg
     public static List<string> wordsWithUniqeCharactersOnly = new List<string>();
     public static void ReadDataFromFile(string path)
     {
-        // Splits only on this platform's newline, so a file with other line endings stays as
-        // fewer, longer lines. Splitting on single spaces keeps empty strings for doubled spaces.
-        List<string> textByLines = File.ReadAllText(path).Split(new string[] { Environment.NewLine }, StringSplitOptions.None).ToList();
+        // Splitting on single spaces keeps empty strings for doubled spaces.
+        List<string> textByLines = File.ReadAllText(path).Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None).ToList();
         foreach (string line in textByLines)
         {
             var splittedLine = line.Split(' ');
@@ -147,11 +146,12 @@ public static class Szoveg
     }
 
     /// <summary>
-    /// Appends to a shared static list, so each call adds the matching words again. Empty words
+    /// Refills a shared static list, so each call returns the matching words once. Empty words
     /// pass, since 0 distinct equals length 0.
     /// </summary>
     public static List<string> WordsWithUniqeCharactersOnly()
     {
+        wordsWithUniqeCharactersOnly.Clear();
         foreach(string word in fullTextInListOfString)
         {
             if(word.Distinct().Count() == word.Length)
@@ -164,9 +164,9 @@ public static class Szoveg
 
     public static string LongestStringWithUniqueCharacters()
     {
-        // Depends on WordsWithUniqeCharactersOnly having filled the list; on an empty list First
-        // throws. Ties keep the earliest word, as the ordering is stable.
-        return wordsWithUniqeCharactersOnly.OrderByDescending(s => s.Length).First();
+        // Fills the list through WordsWithUniqeCharactersOnly. Ties keep the earliest word, as the
+        // ordering is stable.
+        return WordsWithUniqeCharactersOnly().OrderByDescending(s => s.Length).First();
     }
 
     public static int GreatestDistanceBetweenWords(string input)
@@ -285,8 +285,8 @@ public class Program
 {
     public static void Main(string[] args)
     {
-        Karakterek.ReadDataFromFile(@"..\karsor.txt");
-        Szoveg.ReadDataFromFile(@"..\szoveg.txt");
+        Karakterek.ReadDataFromFile(@"../karsor.txt");
+        Szoveg.ReadDataFromFile(@"../szoveg.txt");
         // Rejoins words with single spaces, so line breaks become spaces and article gaps span
         // lines.
         string fullText = string.Join(" ", Szoveg.fullTextInListOfString);
